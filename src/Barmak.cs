@@ -25,6 +25,7 @@ public class Barmak : MonoBehaviour
         // Integer pixels: a 1920-pixel-high screen gives 384. A swipe must cover more than this on
         // at least one axis.
         dragDistance = Screen.height * 20 / 100; //dragDistance is 20% height of the screen
+        but = FindObjectOfType<butonyeni>();
     }
 
     void Update()
