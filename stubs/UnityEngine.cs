@@ -396,8 +396,6 @@ namespace UnityEngine {
 				else ((Component)o).gameObject.components.Remove((Component)o);
 			}
 			silinecek.Clear();
-			Engine.touches = new Touch[0];
-			Engine.keys = new KeyCode[0];
 			kare++;
 			zaman += Time.deltaTime;
 			if (yuklenecek != null) {
