@@ -34,7 +34,7 @@ public class Hmm : MonoBehaviour
     /// Remover z at which the next two pieces are deleted; it moves 100 further each time.
     /// </summary>
     public float SiliciUzunluk = 60;
-    public int silicisayi=1;
+    public int silicisayi=0;
     private int numberColor;
     private int numberSide;
     private int i;

@@ -50,7 +50,7 @@ public class butonyeni : MonoBehaviour, IEventSystemHandler {
 	public Buyuk buk;
 
 	/// <summary>
-	/// Update runs a jump when atlatma is exactly 1; 9 marks a fall.
+	/// Update runs a jump when atlatma is from 1 to 8; 9 marks a fall.
 	/// </summary>
 	public void TusAktif(){
 		atlatma++;
@@ -81,7 +81,7 @@ public class butonyeni : MonoBehaviour, IEventSystemHandler {
 	}
 	
 	public void Update () {
-		if(atlatma == 1)
+		if(atlatma >= 1 && atlatma < 9)
 		{
 			Ziplama_Sesi.Play();
 			Animasyon_Uzun_Ziplama();
@@ -98,7 +98,7 @@ public class butonyeni : MonoBehaviour, IEventSystemHandler {
 		
 		// The distance is just the character's z position.
 		gidenyol = character.gameObject.transform.position.z;
-		txt.text = gidenyol.ToString("0:00") + " Meter";
+		txt.text = gidenyol.ToString("0.00") + " Meter";
 		gidengenelyol = gidenyol;
 
 		// The counter is zeroed in memory and in PlayerPrefs, so the ad starts once per four

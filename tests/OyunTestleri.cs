@@ -84,7 +84,7 @@ public class OyunTestleri {
 		Program.Komut("frames 10");
 		butonyeni but = Bul<butonyeni>();
 		Assert.Equal(1f, but.character.transform.position.z, 3);
-		Assert.Equal("0:01 Meter", but.txt.text);
+		Assert.Equal("1.00 Meter", but.txt.text);
 	}
 
 	[Fact]
@@ -147,7 +147,7 @@ public class OyunTestleri {
 		Assert.Equal(0, but.speed);
 		float yol = PlayerPrefs.GetFloat("YuksekSkor");
 		Assert.InRange(yol, 4.4f, 5.1f);
-		Assert.Equal(yol.ToString("0:00") + " Meter", but.Skor_Panel.text);
+		Assert.Equal(yol.ToString("0.00") + " Meter", but.Skor_Panel.text);
 		Assert.Equal(2 * yol, PlayerPrefs.GetFloat("ToplamY"));
 	}
 
@@ -188,9 +188,9 @@ public class OyunTestleri {
 
 		yol.SiliciYeri.position = new Vector3(0, 0.5f, 60);
 		Program.Komut("frames 1");
+		Assert.Null(GameObject.Find("Road0"));
 		Assert.Null(GameObject.Find("Road1"));
-		Assert.Null(GameObject.Find("Road2"));
-		Assert.NotNull(GameObject.Find("Road0"));
+		Assert.NotNull(GameObject.Find("Road2"));
 		Assert.NotNull(GameObject.Find("Road3"));
 		Assert.Equal(160, yol.SiliciUzunluk);
 	}
@@ -263,7 +263,7 @@ public class OyunTestleri {
 		PlayerPrefs.SetFloat("YuksekSkor", 1234.5f);
 		Engine.Load("menu");
 		Program.Komut("frames 1");
-		Assert.Equal("High Meter12:35", Bul<YuksekScor>().Yuk_Skor.text);
+		Assert.Equal("High Meter 1234.50", Bul<YuksekScor>().Yuk_Skor.text);
 	}
 
 	// Kurallar
