@@ -35,7 +35,7 @@ public class Hmm : MonoBehaviour
     /// </summary>
     public float SiliciUzunluk = 60;
     public int silicisayi=0;
-    private int numberColor;
+    private int secilenYol;
     private int numberSide;
     private int i;
     public float posY;
@@ -46,7 +46,7 @@ public class Hmm : MonoBehaviour
     public int isimsayi;
     void Start()
     {
-        Happen();
+        YolEkle();
     }
     void Update()
     {
@@ -56,7 +56,7 @@ public class Hmm : MonoBehaviour
             Debug.Log("50m oldu");
             Debug.Log(YolUzunluk+KameraYeri.position.z);
             YolUzunluk += 40;
-            // Start only calls Happen, so this spawns two more pieces. Example: threshold 40
+            // Start only calls YolEkle, so this spawns two more pieces. Example: threshold 40
             // becomes 80.
             Start();
         }
@@ -72,7 +72,7 @@ public class Hmm : MonoBehaviour
             SiliciUzunluk += 100;
         }
     }
-    private void Happen()
+    private void YolEkle()
     {
             // Two pieces per call. posZ keeps its value between calls, so each piece lies 49.9
             // past the last one.
@@ -80,8 +80,8 @@ public class Hmm : MonoBehaviour
             {
                 posZ += 49.9f;
                 Debug.Log(posZ);
-                numberColor = Random.Range(1, 11);
-                switch (numberColor)
+                secilenYol = Random.Range(1, 11);
+                switch (secilenYol)
                 {
                     case 1:
                         Creator(yol1, posX, posY, posZ);
@@ -137,9 +137,9 @@ public class Hmm : MonoBehaviour
     private void Creator(Transform obje, float x, float y, float z)
     {
         // Every piece is turned 90 degrees about y.
-        Transform M = Instantiate(obje, new Vector3(x, y, z), Quaternion.Euler(0, 90, 0));
+        Transform yol = Instantiate(obje, new Vector3(x, y, z), Quaternion.Euler(0, 90, 0));
         // Names must stay "Road" + count, because Update deletes pieces by these names.
-        M.name = "Road" + isimsayi;
+        yol.name = "Road" + isimsayi;
         isimsayi++;
     }
 }
