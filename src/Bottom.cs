@@ -9,7 +9,7 @@ using DG.Tweening;
 using UnityEngine.SceneManagement;
 
 public class Bottom : MonoBehaviour {
-    SkinnedMeshRenderer Skin1;
+    SkinnedMeshRenderer Skin;
     public Texture bottom1;
     public Texture bottom2;
     /// <summary>
@@ -18,12 +18,12 @@ public class Bottom : MonoBehaviour {
     /// </summary>
     public void Degis1_Bottom()
     {
-        Skin1 = GetComponent<SkinnedMeshRenderer>();
-        Skin1.material.mainTexture = bottom1;
+        Skin = GetComponent<SkinnedMeshRenderer>();
+        Skin.material.mainTexture = bottom1;
     }
     public void Degis2_Bottom()
     {
-        Skin1 = GetComponent<SkinnedMeshRenderer>();
-        Skin1.material.mainTexture = bottom2;
+        Skin = GetComponent<SkinnedMeshRenderer>();
+        Skin.material.mainTexture = bottom2;
     }
 }
