@@ -36,7 +36,6 @@ public class Hmm : MonoBehaviour
     public float SiliciUzunluk = 60;
     public int silicisayi=0;
     private int secilenYol;
-    private int numberSide;
     private int i;
     public float posY;
     public float posX;

@@ -21,7 +21,6 @@ public class butonyeni : MonoBehaviour, IEventSystemHandler {
 	public Rigidbody rigi;
 	public float guc;
 	public ForceMode force;
-	Barmak bar;
 	
 	public Text txt;
 	
