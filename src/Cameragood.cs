@@ -37,13 +37,13 @@ public class Cameragood : MonoBehaviour
     {
 
         // Despite the name, this is the gap along z.
-        xDifference = character.transform.position.z - transform.position.z;
+        xDifference = character.position.z - transform.position.z;
 
         // The camera moves only once the character is at least movementThreshold ahead.
         if (xDifference >= movementThreshold)
         {
 
-            moveTemp = character.transform.position;
+            moveTemp = character.position;
 
             // Keeps the camera at a fixed height whatever the character's y.
             moveTemp.y = 1f;

@@ -96,7 +96,7 @@ public class butonyeni : MonoBehaviour, IEventSystemHandler {
 		}
 		
 		// The distance is just the character's z position.
-		gidenyol = character.gameObject.transform.position.z;
+		gidenyol = character.transform.position.z;
 		txt.text = gidenyol.ToString("0.00") + " Meter";
 		gidengenelyol = gidenyol;
 
